@@ -11,7 +11,7 @@ public class ShipMove : MonoBehaviour
 		body = GetComponent<Rigidbody> ();
 	}
 
-	void Update ()
+	void FixedUpdate ()
 	{
 		Vector2 offset = new Vector2 (CrossPlatformInputManager.GetAxis ("Horizontal"), 0) * speed;
 		// Acceleration ignores mass; the axis value, -1 to 1, scales it up to speed.

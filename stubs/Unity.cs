@@ -139,6 +139,7 @@ namespace UnityEngine
 					o.SendMessage ("Awake");
 					o.SendMessage ("Start");
 				}
+				o.SendMessage ("FixedUpdate");
 				o.SendMessage ("Update");
 			}
 		}
